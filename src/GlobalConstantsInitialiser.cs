@@ -1,0 +1,35 @@
+using UnityEngine;
+
+namespace Cyvatix.Settings
+{
+	/// <summary>
+	/// Компонент для инициализации констант.
+	/// Необходимо поместить на сцену, предварительно указав часть полного пути к файлу конфигурации
+	/// </summary>
+	[AddComponentMenu("Cyvatix/Settings/GlobalConstantsInitialiser")]
+	public class GlobalConstantsInitialiser : MonoBehaviour
+	{
+		[SerializeField]
+		private GlobalConstantsSettings settings;
+
+		/// <summary>
+		/// Инициализация
+		/// </summary>
+		private void Awake()
+		{
+			if (GlobalConstants.IsInit())
+			{
+				Destroy(gameObject);
+			}
+
+			// Without an assigned asset nothing is initialised, but the object is still destroyed,
+			// so GlobalConstants getters will throw.
+			if (settings != null)
+			{
+				GlobalConstants.Initialize(settings.Constants);
+			}
+
+			Destroy(gameObject);
+		}
+	}
+}
