@@ -7,7 +7,7 @@ namespace Cyvatix.Settings
 	/// Компонент для инициализации редакции. Необходимо поместить на сцену, предварительно указав часть полного пути к файлу конфигурации
 	/// </summary>
 	[AddComponentMenu("Cyvatix/Settings/EditionInitialiser")]
-	public class EditionInitialiser : MonoBehaviour
+	public class EditionInitialiser : Cyvatix.Core.Initialiser
 	{
 		//Сериализованные свойства
 		[SerializeField]

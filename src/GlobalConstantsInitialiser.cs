@@ -7,7 +7,7 @@ namespace Cyvatix.Settings
 	/// Необходимо поместить на сцену, предварительно указав часть полного пути к файлу конфигурации
 	/// </summary>
 	[AddComponentMenu("Cyvatix/Settings/GlobalConstantsInitialiser")]
-	public class GlobalConstantsInitialiser : MonoBehaviour
+	public class GlobalConstantsInitialiser : Cyvatix.Core.Initialiser
 	{
 		[SerializeField]
 		private GlobalConstantsSettings settings;
