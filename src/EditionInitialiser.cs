@@ -23,6 +23,7 @@ namespace Cyvatix.Settings
 			if (Edition.IsInitialized)
 			{
 				Destroy(gameObject);
+				return;
 			}
 
 			// defaultIndex must be a valid index into editions. Path must name an EditionSettings

@@ -20,6 +20,7 @@ namespace Cyvatix.Settings
 			if (GlobalConstants.IsInit())
 			{
 				Destroy(gameObject);
+				return;
 			}
 
 			// Without an assigned asset nothing is initialised, but the object is still destroyed,

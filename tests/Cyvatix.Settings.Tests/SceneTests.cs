@@ -73,5 +73,21 @@ namespace Cyvatix.Settings.Tests
 			Assert.Equal(2, scene.Frames);
 			Assert.False(scene.SpecificObject);
 		}
+
+		[Fact]
+		public void ASecondInitialiserLeavesTheFirstChoice()
+		{
+			GameObject edition = BootScene.EditionInitialiserObject(0);
+			GameObject global = BootScene.GlobalConstantsInitialiser("Free", null).gameObject;
+			edition.SetActive(true);
+			global.SetActive(true);
+			PlayerLoop.PlayFrame(1f);
+
+			Assert.Equal("Pro", Edition.Name);
+			Assert.Equal("Pro", Edition.GetString("title"));
+			Assert.Equal("Pro", GlobalConstants.GetString("edition"));
+			Assert.False(edition);
+			Assert.False(global);
+		}
 	}
 }
