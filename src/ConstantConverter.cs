@@ -33,7 +33,7 @@ namespace Cyvatix.Settings
 		/// </summary>
 		/// <param name="constantInfo">Константа - информация об исходной константе</param>
 		/// <returns>int - результат преобразования</returns>
-		public static float GetInt(ConstantInfo constantInfo)
+		public static int GetInt(ConstantInfo constantInfo)
 		{
 			if (CheckCorrectConstant(constantInfo, ConstantsTypes.TypeInt))
 			{

@@ -68,7 +68,7 @@ namespace Cyvatix.Settings
 		/// </summary>
 		/// <param name="key">Идентификатор константы</param>
 		/// <returns>int - крнкретное значение константы</returns>
-		public static float GetInt(string key)
+		public static int GetInt(string key)
 		{
 			return ConstantConverter.GetInt(instance.constants.GetConstant(key));
 		}

@@ -27,7 +27,7 @@ namespace Cyvatix.Settings.Tests
 		public void EditionGettersReadEveryTypeAndGiveDefaultsWithAnError()
 		{
 			Assert.Equal(2.5f, Edition.GetFloat("speed"));
-			Assert.Equal(5f, Edition.GetInt("lives"));
+			Assert.Equal(5, Edition.GetInt("lives"));
 			Assert.Equal("Pro", Edition.GetString("title"));
 			Assert.Equal(new[] { "a", "", "c" }, Edition.GetStringList("levels"));
 			Assert.True(Edition.GetBool("noAds"));
@@ -60,6 +60,8 @@ namespace Cyvatix.Settings.Tests
 			Assert.True(GlobalConstants.IsInit());
 			Assert.Equal(9.8f, GlobalConstants.GetFloat("gravity"));
 			Assert.Equal("Pro", GlobalConstants.GetString("edition"));
+			int seed = GlobalConstants.GetInt("seed");
+			Assert.Equal(16777217, seed);
 		}
 
 		[Fact]
