@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Cyvatix.Settings;
 using UnityEngine;
 
@@ -14,25 +13,11 @@ namespace Cyvatix.Settings.Example
 	{
 		public static void Main(string[] args)
 		{
-			GameObject editionObject = Inactive("EditionInitialiser");
-			EditionInitialiser editionInitialiser = editionObject.AddComponent<EditionInitialiser>();
-			Set(editionInitialiser, "editions", new List<EditionData>
-			{
-				new EditionData { Name = "Free", Path = "Editions/Free" },
-				new EditionData { Name = "Pro", Path = "Editions/Pro" },
-			});
-			Set(editionInitialiser, "defaultIndex", args.Length > 0 ? int.Parse(args[0]) : 0);
+			GameObject editionObject = SceneObjects.EditionInitialiser(args.Length > 0 ? int.Parse(args[0]) : 0);
 			editionObject.SetActive(true);
 
-			GameObject specificObject = Inactive("SpecificInitializer");
-			SpecificInitializer specific = specificObject.AddComponent<SpecificInitializer>();
-			GlobalConstantsInitialiser free = GlobalConstantsInitialiser("Free", specificObject.transform);
-			GlobalConstantsInitialiser pro = GlobalConstantsInitialiser("Pro", specificObject.transform);
-			specific.EditionsObject = new[]
-			{
-				new EditionObject { Edition = "Free", Initialiser = free },
-				new EditionObject { Edition = "Pro", Initialiser = pro },
-			};
+			SpecificInitializer specific = SceneObjects.SpecificInitializer();
+			GameObject specificObject = specific.gameObject;
 			specificObject.SetActive(true);
 
 			while (specificObject)
@@ -47,7 +32,7 @@ namespace Cyvatix.Settings.Example
 			Print(typeof(GlobalConstants), Resources.Load<GlobalConstantsSettings>("Global/" + Edition.Name).Constants);
 			Console.WriteLine("Gone:");
 
-			foreach (GameObject gameObject in new[] { editionObject, specificObject, free.gameObject, pro.gameObject })
+			foreach (GameObject gameObject in new[] { editionObject, specificObject, specific.EditionsObject[0].Initialiser.gameObject, specific.EditionsObject[1].Initialiser.gameObject })
 			{
 				Console.WriteLine($"  {gameObject.name}: {(gameObject ? "no" : "yes")}");
 			}
@@ -70,30 +55,6 @@ namespace Cyvatix.Settings.Example
 
 				Console.WriteLine($"  {constant.Key} ({constant.Type}) = {value}");
 			}
-		}
-
-		private static GlobalConstantsInitialiser GlobalConstantsInitialiser(string edition, Transform parent)
-		{
-			GameObject gameObject = Inactive("GlobalConstantsInitialiser " + edition);
-			gameObject.transform.SetParent(parent);
-			GlobalConstantsInitialiser initialiser = gameObject.AddComponent<GlobalConstantsInitialiser>();
-			Set(initialiser, "settings", Resources.Load<GlobalConstantsSettings>("Global/" + edition));
-			return initialiser;
-		}
-
-		private static GameObject Inactive(string name)
-		{
-			GameObject gameObject = new GameObject(name);
-			gameObject.SetActive(false);
-			return gameObject;
-		}
-
-		/// <summary>
-		/// Sets a serialized field, private ones included, as Unity's loader does.
-		/// </summary>
-		private static void Set(object target, string field, object value)
-		{
-			target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
 		}
 	}
 }

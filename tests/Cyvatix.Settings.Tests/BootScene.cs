@@ -1,6 +1,5 @@
-using System.Collections.Generic;
-using System.Reflection;
 using Cyvatix.Settings;
+using Cyvatix.Settings.Example;
 using UnityEngine;
 using Xunit;
 
@@ -24,20 +23,13 @@ namespace Cyvatix.Settings.Tests
 
 		public BootScene()
 		{
-			EditionObject = EditionInitialiserObject(1);
+			EditionObject = SceneObjects.EditionInitialiser(1);
 			EditionObject.SetActive(true);
 
-			SpecificObject = Inactive("Specific");
-			SpecificInitializer specific = SpecificObject.AddComponent<SpecificInitializer>();
-			GlobalConstantsInitialiser free = GlobalConstantsInitialiser("Free", SpecificObject.transform);
-			GlobalConstantsInitialiser pro = GlobalConstantsInitialiser("Pro", SpecificObject.transform);
-			specific.EditionsObject = new[]
-			{
-				new EditionObject { Edition = "Free", Initialiser = free },
-				new EditionObject { Edition = "Pro", Initialiser = pro },
-			};
-			FreeObject = free.gameObject;
-			ProObject = pro.gameObject;
+			SpecificInitializer specific = SceneObjects.SpecificInitializer();
+			SpecificObject = specific.gameObject;
+			FreeObject = specific.EditionsObject[0].Initialiser.gameObject;
+			ProObject = specific.EditionsObject[1].Initialiser.gameObject;
 			SpecificObject.SetActive(true);
 
 			PlayerLoop.PlayFrame(1f);
@@ -50,43 +42,6 @@ namespace Cyvatix.Settings.Tests
 				PlayerLoop.PlayFrame(1f);
 				Frames++;
 			}
-		}
-
-		public static GameObject EditionInitialiserObject(int defaultIndex)
-		{
-			GameObject gameObject = Inactive("Edition");
-			EditionInitialiser initialiser = gameObject.AddComponent<EditionInitialiser>();
-			Set(initialiser, "defaultIndex", defaultIndex);
-			Set(initialiser, "editions", new List<EditionData>
-			{
-				new EditionData { Name = "Free", Path = "Editions/Free" },
-				new EditionData { Name = "Pro", Path = "Editions/Pro" },
-			});
-			return gameObject;
-		}
-
-		public static GlobalConstantsInitialiser GlobalConstantsInitialiser(string edition, Transform parent)
-		{
-			GameObject gameObject = Inactive(edition);
-			gameObject.transform.SetParent(parent);
-			GlobalConstantsInitialiser initialiser = gameObject.AddComponent<GlobalConstantsInitialiser>();
-			Set(initialiser, "settings", Resources.Load<GlobalConstantsSettings>("Global/" + edition));
-			return initialiser;
-		}
-
-		private static GameObject Inactive(string name)
-		{
-			GameObject gameObject = new GameObject(name);
-			gameObject.SetActive(false);
-			return gameObject;
-		}
-
-		/// <summary>
-		/// Sets a serialized field, private ones included, as Unity's loader does.
-		/// </summary>
-		private static void Set(object target, string field, object value)
-		{
-			target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Cyvatix.Settings;
+using Cyvatix.Settings.Example;
 using UnityEngine;
 using Xunit;
 
@@ -79,8 +80,8 @@ namespace Cyvatix.Settings.Tests
 		[Fact]
 		public void ASecondInitialiserLeavesTheFirstChoice()
 		{
-			GameObject edition = BootScene.EditionInitialiserObject(0);
-			GameObject global = BootScene.GlobalConstantsInitialiser("Free", null).gameObject;
+			GameObject edition = SceneObjects.EditionInitialiser(0);
+			GameObject global = SceneObjects.GlobalConstantsInitialiser("Free", null).gameObject;
 			edition.SetActive(true);
 			global.SetActive(true);
 			PlayerLoop.PlayFrame(1f);
