@@ -36,10 +36,10 @@ namespace Cyvatix.Settings
 				}
 			}
 
-			StartCoroutine(ActivateChildren());
+			StartCoroutine(DestroyWhenChildrenAreGone());
 		}
 
-		IEnumerator ActivateChildren()
+		IEnumerator DestroyWhenChildrenAreGone()
 		{
 			// Checks once a second and destroys this object only after it has no children left.
 			while (transform.childCount > 0)
